@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class QuitGame : MonoBehaviour
+{
+    public void quit() {
+        Application.Quit();
+    }
+}

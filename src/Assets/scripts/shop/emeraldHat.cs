@@ -1,0 +1,25 @@
+using UnityEngine;
+using TMPro;
+
+public class emeraldHat : MonoBehaviour
+{
+    public AudioSource audioSource;
+    public void show()
+    {
+        audioSource.Play();
+        GameObject.Find("Main Camera").transform.Find("shop").transform.Find("name").gameObject.GetComponent<TextMeshProUGUI>().text = "Изумрудная шляпа";
+        GameObject.Find("Main Camera").transform.Find("shop").transform.Find("upgrade").gameObject.GetComponent<TextMeshProUGUI>().text = "+180% Урон";
+        GameObject.Find("Main Camera").transform.Find("shop").transform.Find("cost").gameObject.GetComponent<TextMeshProUGUI>().text = "25 Золота";
+        if (GameObject.Find("Main Camera").GetComponent<game>().hat >= 3)
+        {
+            GameObject.Find("Main Camera").transform.Find("shop").transform.Find("noBuy").gameObject.SetActive(true);
+            GameObject.Find("Main Camera").transform.Find("shop").transform.Find("buy").gameObject.SetActive(false);
+        }
+        else
+        {
+            GameObject.Find("Main Camera").transform.Find("shop").transform.Find("noBuy").gameObject.SetActive(false);
+            GameObject.Find("Main Camera").transform.Find("shop").transform.Find("buy").gameObject.SetActive(true);
+            GameObject.Find("Main Camera").GetComponent<game>().shop = 7;
+        }
+    }
+}
