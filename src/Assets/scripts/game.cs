@@ -24,7 +24,7 @@ public class game : MonoBehaviour
         sword = PlayerPrefs.GetInt("swordLevel");
         hat = PlayerPrefs.GetInt("hatLevel");
         chest = PlayerPrefs.GetInt("armorLevel");
-        gold = PlayerPrefs.GetInt("goldLevel") * 10;
+        gold = new int[] { 0, 10, 20, 40 }[PlayerPrefs.GetInt("goldLevel")];
 
         animator = GetComponent<Animator>();
 
