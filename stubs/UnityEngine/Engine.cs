@@ -14,11 +14,11 @@ namespace UnityEngine
         public static Vector3 mouse = new Vector3(400, 300, 0);
         public static bool quit;
         public static int scene;
-        public static int frames;
 
         internal static readonly List<GameObject> roots = new List<GameObject>();
         internal static readonly List<(MonoBehaviour target, string method, float time)> invokes = new List<(MonoBehaviour, string, float)>();
         internal static int? pendingScene;
+        internal static int frames;
         private static readonly List<Contact> contacts = new List<Contact>();
 
         private class Contact
@@ -71,11 +71,14 @@ namespace UnityEngine
 
         private static void AwakeAll() {
             List<MonoBehaviour> asleep;
-            while ((asleep = Scripts().Where(m => !m.awake).ToList()).Count > 0)
-                foreach (var m in asleep) {
-                    m.awake = true;
-                    Call(m, "Awake");
-                }
+            while ((asleep = Scripts().Where(m => !m.awake).ToList()).Count > 0) Wake(asleep);
+        }
+
+        private static void Wake(IEnumerable<MonoBehaviour> scripts) {
+            foreach (var m in scripts) {
+                m.awake = true;
+                Call(m, "Awake");
+            }
         }
 
         private static void Call(MonoBehaviour target, string method, params object[] args) =>
@@ -115,11 +118,7 @@ namespace UnityEngine
                     foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                         if (field.GetValue(component) is Object value && map.TryGetValue(value, out var mapped))
                             field.SetValue(component, mapped);
-            if (copy.activeInHierarchy)
-                foreach (var m in Tree(copy).SelectMany(g => g.GetComponents<MonoBehaviour>())) {
-                    m.awake = true;
-                    Call(m, "Awake");
-                }
+            Wake(Tree(copy).Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<MonoBehaviour>()).ToList());
             return copy;
         }
 
