@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using TMPro;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.UI;
@@ -137,10 +136,7 @@ public class Jobs : Play
         var wolves = Engine.Roots.Where(g => g.name == "werewolf(Clone)").ToList();
         Assert.Equal(3, wolves.Count);
         Assert.All(wolves, w => Assert.Equal((20, 3.5f), (w.GetComponent<enemy>().health, w.GetComponent<NavMeshAgent>().speed)));
-        Until(() => {
-            if (Host.Find("werewolf(Clone)")) Hit();
-            return !Game.inGame;
-        });
+        Clear();
         Assert.True(Active("Main Camera/ui/newWave"));
         int buffs = (spawner.count == 4 ? 1 : 0) + (Game.healthStart == 25 ? 1 : 0)
             + ((float)Private(spawner, "speed") > 3.5f ? 1 : 0) + (Stat.dam == 5 ? 1 : 0);

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using TMPro;
 using UnityEngine;
-using UnityEngine.AI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -38,12 +37,15 @@ public abstract class Play
     protected static void Hit(string sword = "woodSword") =>
         Go($"touch Player/rotate/{sword} werewolf(Clone)", "click", "wait 1.1");
 
-    protected static void Wave(string sword = "woodSword") {
-        Go("press N");
+    protected static void Clear() =>
         Until(() => {
-            if (Host.Find("werewolf(Clone)")) Hit(sword);
+            if (Host.Find("werewolf(Clone)")) Hit();
             return !Game.inGame;
         });
+
+    protected static void Wave() {
+        Go("press N");
+        Clear();
     }
 
     protected static float X => Host.Find("Player").transform.position.x;
