@@ -146,8 +146,7 @@ public class Jobs : Play
     [Fact]
     public void J12_WerewolfChase() {
         Begin(2);
-        Go("press N");
-        Until(() => Host.Find("werewolf(Clone)"));
+        Summon();
         Go("hold D 0.5", "hold W 0.5");
         var player = Host.Find("Player").transform.position;
         Assert.Equal((player.x, player.y), (Get<NavMeshAgent>("werewolf(Clone)").destination.x, Get<NavMeshAgent>("werewolf(Clone)").destination.y));
@@ -159,8 +158,7 @@ public class Jobs : Play
     [Fact]
     public void J13_Sword() {
         Begin(2);
-        Go("press N");
-        Until(() => Host.Find("werewolf(Clone)"));
+        Summon();
         Go("touch Player/rotate/woodSword werewolf(Clone)", "click");
         Assert.True(Get<Animator>("Player/rotate/woodSword").GetBool("Attack"));
         Assert.True(Get<BoxCollider2D>("Player/rotate/woodSword").enabled);
@@ -173,8 +171,7 @@ public class Jobs : Play
     [Fact]
     public void J14_BitesAndHealth() {
         Begin(2);
-        Go("press N");
-        Until(() => Host.Find("werewolf(Clone)"));
+        Summon();
         Go("touch Player werewolf(Clone)");
         Assert.Equal("teeth(Clone)", Host.Find("werewolf(Clone)").transform.GetChild(0).name);
         Assert.True(Get<AudioSource>("werewolf(Clone)").isPlaying);
@@ -196,8 +193,7 @@ public class Jobs : Play
     [Fact]
     public void J15_Death() {
         Begin(2, ("rebirthPoints", 4));
-        Go("press N");
-        Until(() => Host.Find("werewolf(Clone)"));
+        Summon();
         Go("touch Player werewolf(Clone)");
         Until(() => Stat.Health <= 0);
         Go("wait 0.02");

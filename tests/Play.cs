@@ -34,6 +34,11 @@ public abstract class Play
         Assert.True(done());
     }
 
+    protected static void Summon() {
+        Go("press N");
+        Until(() => Host.Find("werewolf(Clone)"));
+    }
+
     protected static void Hit(string sword = "woodSword") =>
         Go($"touch Player/rotate/{sword} werewolf(Clone)", "click", "wait 1.1");
 

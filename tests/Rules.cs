@@ -23,8 +23,7 @@ public class Rules : Play
     public void Sword_damage_adds_hat_and_attack_bonuses_and_a_kill_destroys() {
         Begin(2, ("swordLevel", 2), ("hatLevel", 1), ("attackLevel", 2));
         Game.healthStart = 26;
-        Go("press N");
-        Until(() => Host.Find("werewolf(Clone)"));
+        Summon();
         Hit("metalSword");
         Assert.Equal(26 - (int)(9 * (1 + 0.6f + 1.25f)), Wolf.health);
         Hit("metalSword");
@@ -45,8 +44,7 @@ public class Rules : Play
     [InlineData(2, 4, 19)]
     public void A_bite_is_cut_by_armour_and_defence_but_takes_at_least_one(int armor, int defense, int health) {
         Begin(2, ("armorLevel", armor), ("defenseLevel", defense));
-        Go("press N");
-        Until(() => Host.Find("werewolf(Clone)"));
+        Summon();
         Go("touch Player werewolf(Clone)");
         Assert.Equal(health, Stat.Health);
     }
