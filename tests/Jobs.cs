@@ -8,7 +8,7 @@ using Xunit;
 public class Jobs : Play
 {
     [Fact]
-    public void J1_Start() {
+    public void Start() {
         Begin(0);
         Go("wait 2.5", "button Main Camera/ui/play");
         Assert.True(Get<AudioSource>("Main Camera/ui/play").isPlaying);
@@ -21,21 +21,21 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J2_ResetProgress() {
+    public void ResetProgress() {
         Begin(0, Host.Prefs.Select(key => (key, 3)).ToArray());
         Go("button Main Camera/ui/reset");
         Assert.All(Host.Prefs, key => Assert.Equal(0, PlayerPrefs.GetInt(key)));
     }
 
     [Fact]
-    public void J3_Quit() {
+    public void Quit() {
         Begin(0);
         Go("button Main Camera/ui/quit");
         Assert.True(Engine.quit);
     }
 
     [Fact]
-    public void J4_FadeLayering() {
+    public void FadeLayering() {
         Begin(0);
         Go("wait 1.96");
         Assert.Equal(2, Get<Canvas>("Main Camera/ui").sortingOrder);
@@ -44,14 +44,14 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J5_RebirthPoints() {
+    public void RebirthPoints() {
         Begin(0, ("rebirthPoints", 7));
         Go("button Main Camera/ui/play", "wait 2");
         Assert.Equal("7", Text("Main Camera/ui/points"));
     }
 
     [Fact]
-    public void J6_Walk() {
+    public void Walk() {
         Begin(1);
         Go("hold W+D 1");
         var player = Host.Find("Player").transform;
@@ -67,7 +67,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J7_UpgradeColumns() {
+    public void UpgradeColumns() {
         Begin(1, ("rebirthPoints", 3));
         Go("touch Player columnGold");
         Assert.True(Active("Main Camera/buyBoard/buyingBoard/GoldUpgrade"));
@@ -86,7 +86,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J8_LobbyPause() {
+    public void LobbyPause() {
         Begin(1, ("rebirthPoints", 3));
         Go("touch Player columnGold", "press Escape", "press B");
         Assert.True(Active("Main Camera/pauseMenu"));
@@ -99,7 +99,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J9_ToTheArena() {
+    public void ToTheArena() {
         Begin(1);
         Go("touch Player Darkness");
         Assert.True(Get<columnStat>("Player").toArena);
@@ -111,7 +111,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J10_Loadout() {
+    public void Loadout() {
         Begin(2, ("swordLevel", 2), ("hatLevel", 1), ("armorLevel", 2), ("goldLevel", 3), ("speedLevel", 3));
         Go("hold D 1");
         Assert.True(Active("Player/rotate/metalSword"));
@@ -124,7 +124,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J11_Waves() {
+    public void Waves() {
         Begin(2);
         Go("press N");
         Assert.Equal("Волна 1 началась", Text("Main Camera/ui/waveCount"));
@@ -144,7 +144,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J12_WerewolfChase() {
+    public void WerewolfChase() {
         Begin(2);
         Summon();
         Go("hold D 0.5", "hold W 0.5");
@@ -156,7 +156,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J13_Sword() {
+    public void Sword() {
         Begin(2);
         Summon();
         Go("touch Player/rotate/woodSword werewolf(Clone)", "click");
@@ -169,7 +169,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J14_BitesAndHealth() {
+    public void BitesAndHealth() {
         Begin(2);
         Summon();
         Go("touch Player werewolf(Clone)");
@@ -191,7 +191,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J15_Death() {
+    public void Death() {
         Begin(2, ("rebirthPoints", 4));
         Summon();
         Go("touch Player werewolf(Clone)");
@@ -204,7 +204,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J16_Shop() {
+    public void Shop() {
         Begin(2, ("goldLevel", 2));
         Go("touch Player merchant", "button Main Camera/shop/items/metalSword");
         Assert.True(Get<openShop>("merchant").inShop);
@@ -220,7 +220,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J17_ArenaPause() {
+    public void ArenaPause() {
         Begin(2);
         Go("press Escape", "press N");
         Assert.True(Active("Main Camera/pauseMenu"));
@@ -237,7 +237,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J18_RebirthReward() {
+    public void RebirthReward() {
         Begin(2, ("rebirthPoints", 1));
         Game.level = 9;
         Wave();
@@ -247,7 +247,7 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J19_Win() {
+    public void Win() {
         Begin(2);
         Game.level = 59;
         Wave();
@@ -257,14 +257,14 @@ public class Jobs : Play
     }
 
     [Fact]
-    public void J20_OutOfBounds() {
+    public void OutOfBounds() {
         Begin(2);
         Go("hold D 1", "touch Player bounds");
         Assert.Equal(0, X);
     }
 
     [Fact]
-    public void J21_Aim() {
+    public void Aim() {
         Begin(2);
         Go("mouse 460 360");
         Assert.Equal(45, Host.Find("Player/rotate").transform.rotation.eulerAngles.z, 3);
