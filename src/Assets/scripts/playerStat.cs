@@ -15,7 +15,7 @@ public class playerStat : MonoBehaviour
     private float[] defense = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f };
 
     private void Update() {
-        GameObject.Find("Main Camera").transform.Find("ui").transform.Find("health").transform.Find("healthBar").GetComponent<Image>().fillAmount = (float)Health / (float)maxHealth;
+        GameObject.Find("Main Camera").transform.Find("ui").transform.Find("health").transform.Find("healthBar").GetComponent<Image>().fillAmount = (float)Health / maxHealth;
 
         if (!isRegen && Health < maxHealth) {
             Invoke("Regen", regenTime);
